@@ -675,7 +675,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
                 // reads see it.
                 if (m_api[strPropertyName] == null)
                 {	// 通信データにプロパティ名無し
-                    m_api.GetDefaultProperty(strPropertyName, ref strValue);
+                    m_api.GetDefaultProperty(strPropertyName, out strValue);
                     m_api[strPropertyName] = strValue;
                 }
                 // If there is still no value, the checkbox keeps its current state.
