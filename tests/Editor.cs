@@ -31,6 +31,27 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             return (T)Driver.NewGUI(ID, group);
         }
 
+        /// <summary>The panel in a shown dialog, as the editor holds it.</summary>
+        public static T Show<T>(T control) where T : Control
+        {
+            Form form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        /// <summary>Text typed into a spin box, not yet committed.</summary>
+        public static void Type(NumericUpDown spin, string text)
+        {
+            foreach (Control part in spin.Controls)
+            {
+                if (part is TextBox)
+                {
+                    part.Text = text;
+                }
+            }
+        }
+
         public static T Get<T>(Control owner, string name) where T : Control
         {
             return (T)owner.Controls.Find(name, true)[0];
@@ -39,7 +60,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         /// <summary>Runs a private event handler of a control, as the control's event would.</summary>
         public static void Raise(object owner, string handler, EventArgs e = null)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, e });
         }
 
         /// <summary>The text of an open message box.</summary>
