@@ -20,6 +20,11 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         public readonly DriverProperty Driver = new DriverProperty();
 
         /// <summary>A new project: every property at the driver's default.</summary>
+        static Editor()
+        {
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+        }
+
         public Editor()
         {
             Api = new EditDriverAPIs(ID, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MOD_IXVARO_Defaults.txt"));
@@ -57,6 +62,18 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             return (T)owner.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Each row of a function-code list as "address range read/boundary write/boundary".</summary>
+        public static string[] Rows(ListView list)
+        {
+            string[] rows = new string[list.Items.Count];
+            for (int i = 0; i < rows.Length; i++)
+            {
+                ListViewItem.ListViewSubItemCollection cells = list.Items[i].SubItems;
+                rows[i] = cells[0].Text + " " + cells[1].Text + " " + cells[2].Text + "/" + cells[3].Text + " " + cells[4].Text + "/" + cells[5].Text;
+            }
+            return rows;
+        }
+
         /// <summary>Runs a private event handler of a control, as the control's event would.</summary>
         public static void Raise(object owner, string handler, EventArgs e = null)
         {
@@ -91,7 +108,8 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
                             form.DialogResult = DialogResult.Cancel;
                             throw new Xunit.Sdk.XunitException("unexpected dialog: " + Message(form));
                         }
-                        queue.Dequeue()(form);
+                        Action<Form> answer = queue.Dequeue();
+                        form.BeginInvoke((MethodInvoker)delegate { answer(form); });
                         return;
                     }
                 }

@@ -7,17 +7,6 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
     {
         private const string Empty = "----,-----,------  ,-----,--,----,--,----";
 
-        private static string[] Rows(ListView list)
-        {
-            string[] rows = new string[list.Items.Count];
-            for (int i = 0; i < rows.Length; i++)
-            {
-                rows[i] = list.Items[i].Text + " " + list.Items[i].SubItems[1].Text + " " + list.Items[i].SubItems[2].Text + "/" + list.Items[i].SubItems[3].Text
-                    + " " + list.Items[i].SubItems[4].Text + "/" + list.Items[i].SubItems[5].Text;
-            }
-            return rows;
-        }
-
         [Fact]
         public void NodeJob_SavesTheFrameTableAndDefaultRestores()
         {
@@ -53,11 +42,11 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             MOD_IXVARO_FrameControl frame = new MOD_IXVARO_FrameControl(0);
             frame.SetBoundary(254);
             Assert.Equal(new[] { "000001 65536 01/2000 0F/800", "100001 65536 02/2000 --/----", "300001 65536 04/125 --/----", "400001 65536 03/125 10/100" },
-                Rows(frame.listFunCode.listView));
+                Editor.Rows(frame.listFunCode.listView));
             Editor.Type(frame.spinFrame, "7");
             Editor.Raise(frame, "spinFrame_Leave");
             Assert.Equal(new[] { "000001 65536 01/16 0F/16", "100001 65536 02/16 --/----", "300001 65536 04/1 --/----", "400001 65536 03/1 10/1" },
-                Rows(frame.listFunCode.listView));
+                Editor.Rows(frame.listFunCode.listView));
 
             Editor.Type(frame.spinFrame, "300");
             Editor.Modal(() => Editor.Raise(frame, "spinFrame_Leave"), Editor.Answer("6 to 254"));
@@ -65,7 +54,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
 
             MOD_IXVARO_FrameControl iec = new MOD_IXVARO_FrameControl(2);
             iec.SetBoundary(254);
-            Assert.Equal(new[] { "%M00000 65536 01/2000 0F/800", "%MW00000 65536 03/125 10/100" }, Rows(iec.listFunCode.listView));
+            Assert.Equal(new[] { "%M00000 65536 01/2000 0F/800", "%MW00000 65536 03/125 10/100" }, Editor.Rows(iec.listFunCode.listView));
         }
 
         [Fact]
@@ -80,7 +69,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             Editor.Get<RadioButton>(node, "rdNotClear").Checked = true;
             Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 1;
             Assert.Equal(new[] { "%M00001 65536 01/2000 0F/800", "%MW00001 65536 03/125 10/100" },
-                Rows(Editor.Get<MOD_IXVARO_FrameControl>(node, "MOD_IXVARO_FrameControl").listFunCode.listView));
+                Editor.Rows(Editor.Get<MOD_IXVARO_FrameControl>(node, "MOD_IXVARO_FrameControl").listFunCode.listView));
 
             uint result = 0;
             Editor.Modal(() => result = node.DoDataExchange(true), Editor.Answer("IEC 61131", DialogResult.No));
