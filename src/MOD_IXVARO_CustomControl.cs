@@ -252,6 +252,10 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 				nSelItemID = listFunCode.listView.SelectedIndices[0];
 				MOD_IXVARO_FuncCodeForm addListForm = new MOD_IXVARO_FuncCodeForm(uimodel, false, stSelItem );
+				if( ( this.uimodel & 2u ) != 0 )
+				{
+					nSelItemID = listFunCode.GetID_ListView( addListForm.m_stItem );
+				}
 				int nAppendIndex = 0;
 				if( addListForm.ShowDialog() == System.Windows.Forms.DialogResult.OK ){
 					nAppendIndex = listFunCode.ConfigList( addListForm.m_stItem, nSelItemID );

@@ -90,5 +90,105 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             Assert.Equal(1, write);
             Assert.Equal("000001 65536 01/50 05/1", Editor.Rows(custom.listFunCode.listView)[0]);
         }
+
+        [Fact]
+        public void ConfigAndDelete_NeedASelectedRowAndDeleteRemovesIt()
+        {
+            MOD_IXVARO_CustomControl custom = Custom(Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio")));
+            Editor.Modal(() => Editor.Raise(custom, "linkConfig_LinkClicked"), Editor.Answer("Select an item"));
+            Editor.Modal(() => Editor.Raise(custom, "linkDelete_LinkClicked"), Editor.Answer("Select an item"));
+            custom.listFunCode.listView.Items[1].Selected = true;
+            Editor.Raise(custom, "linkDelete_LinkClicked");
+            Assert.Equal(new[] { Defaults[0], Defaults[2], Defaults[3] }, Editor.Rows(custom.listFunCode.listView));
+        }
+
+        [Fact]
+        public void Config_UnderIecEditsTheAreaOfTheRowShown()
+        {
+            MOD_IXVARO_MachineControl node = Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio"));
+            MOD_IXVARO_CustomControl custom = Custom(node);
+            Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 0;
+            Editor.Get<CheckBox>(node, "chIEC61131").Checked = true;
+            Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 1;
+            custom.listFunCode.listView.Items[1].Selected = true;
+            Editor.Modal(() => Editor.Raise(custom, "linkConfig_LinkClicked"), delegate(Form form)
+            {
+                Editor.Get<NumericUpDown>(form, "spingRange").Value = 10;
+                Editor.Get<Button>(form, "btnOK").PerformClick();
+            });
+            Assert.Equal(new[] { "%M00000 65536 01/2000 0F/800", "%MW00000 10 03/125 10/100" }, Editor.Rows(custom.listFunCode.listView));
+            Assert.Equal(4, custom.listFunCode.m_ListView.Count);
+        }
+
+        [Fact]
+        public void Save_NeedsOneToTwentyRows()
+        {
+            Editor editor = new Editor();
+            MOD_IXVARO_MachineControl node = Editor.Show(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio"));
+            MOD_IXVARO_FuncCodeControl list = Custom(node).listFunCode;
+            MOD_IXVARO_FuncItem item = (MOD_IXVARO_FuncItem)list.m_ListView[3];
+            MOD_IXVARO_FuncCodeForm form = new MOD_IXVARO_FuncCodeForm(0, true, null);
+            list.m_ListView.Clear();
+            list.UpdateListView(form);
+            uint result = 0;
+            Editor.Modal(() => result = node.DoDataExchange(true), Editor.Answer("at least one"));
+            Assert.Equal(uint.MaxValue, result);
+            item.uiRange = 1;
+            for (item.uiAddress = 0; item.uiAddress < 21; item.uiAddress++)
+            {
+                list.AddList(item);
+            }
+            list.UpdateListView(form);
+            Editor.Modal(() => result = node.DoDataExchange(true), Editor.Answer("Delete 1 of them"));
+            Assert.Equal(uint.MaxValue, result);
+            Assert.Equal("00", editor.Api["[node],CustomCnt"]);
+        }
+
+        [Fact]
+        public void Load_DropsASlotTheRulesRefuse()
+        {
+            Editor editor = new Editor();
+            editor.Api["[node],Adjust"] = "1";
+            editor.Api["[node],CustomCnt"] = "02";
+            editor.Api["[node],Custom01"] = "0000,00000,400001  ,00100,03,0125,10,0100";
+            editor.Api["[node],Custom02"] = "0000,00100,400101  ,00100,04,0125,10,0100";
+            MOD_IXVARO_CustomControl custom = Custom(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio"));
+            Assert.Equal(new[] { "400001 100 03/125 10/100" }, Editor.Rows(custom.listFunCode.listView));
+        }
+
+        [Fact]
+        public void AddressPicker_SplitsTheAddressAndEnterOrEscapeAnswers()
+        {
+            new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio");
+            MOD_IXVARO_FuncCodeForm form = new MOD_IXVARO_FuncCodeForm(0, false, new MOD_IXVARO_FuncCodeControl(0, false).listView.Items[3]);
+            string shown = null;
+            Editor.Modal(() => Editor.Raise(form, "btnAddress_Click"), delegate(Form picker)
+            {
+                ComboBox prefix = Editor.Get<ComboBox>(picker, "ComboDeviceType");
+                TextBox number = Editor.Get<TextBox>(picker, "EditAddress");
+                shown = prefix.Text + "|" + number.Text;
+                prefix.Text = "3";
+                number.Text = "00010";
+                Editor.Get<Button>(picker, "BtnEnt").PerformClick();
+            });
+            Assert.Equal("4|00001", shown);
+            Assert.Equal("300010", form.textAddress.Text);
+            Editor.Modal(() => Editor.Raise(form, "btnAddress_Click"), delegate(Form picker)
+            {
+                Editor.Get<TextBox>(picker, "EditAddress").Text = "00020";
+                typeof(MOD_IXVARO_DeviceInput).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(picker, new object[] { Keys.Escape });
+            });
+            Assert.Equal("300010", form.textAddress.Text);
+
+            MOD_IXVARO_FuncCodeForm iec = new MOD_IXVARO_FuncCodeForm(2, true, null);
+            Editor.Modal(() => Editor.Raise(iec, "btnAddress_Click"), delegate(Form picker)
+            {
+                ComboBox prefix = Editor.Get<ComboBox>(picker, "ComboDeviceType");
+                shown = string.Join(",", new[] { prefix.Items[0], prefix.Items[1], prefix.Text }) + "|" + prefix.Items.Count;
+                picker.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("%M,%MW,%MW|2", shown);
+        }
     }
 }

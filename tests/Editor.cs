@@ -128,6 +128,37 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             return count;
         }
 
+        /// <summary>An answer for a file dialog: once it has listed its folder, the path is typed and
+        /// Save or Open pressed.</summary>
+        public static Action<Form> File(string path)
+        {
+            return delegate(Form dialog)
+            {
+                Timer wait = new Timer();
+                wait.Interval = 2000;
+                wait.Tick += delegate
+                {
+                    wait.Stop();
+                    foreach (Control part in dialog.Controls)
+                    {
+                        ComboBox name = part as ComboBox;
+                        if (name != null && name.DropDownStyle == ComboBoxStyle.DropDown)
+                        {
+                            name.Text = path;
+                        }
+                    }
+                    foreach (Control part in dialog.Controls)
+                    {
+                        if (part is Button && (part.Text == "Save" || part.Text == "Open"))
+                        {
+                            ((Button)part).PerformClick();
+                        }
+                    }
+                };
+                wait.Start();
+            };
+        }
+
         /// <summary>An answer that checks the message box's text and presses a button.</summary>
         public static Action<Form> Answer(string expected, DialogResult result = DialogResult.OK)
         {
