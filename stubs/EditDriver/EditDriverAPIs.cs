@@ -31,13 +31,13 @@ namespace BradeVel.GUI.EditDriver
             return api;
         }
 
-        /// <summary>A new project: every default; else the key=value lines of the file.</summary>
+        /// <summary>Every default, then the key=value lines of the file where it exists.</summary>
         public void Load(string strFile)
         {
             m_Store.Clear();
+            SetDefaults("[");
             if (!File.Exists(strFile))
             {
-                SetDefaults("[");
                 return;
             }
             foreach (KeyValuePair<string, string> pair in ReadLines(strFile))
