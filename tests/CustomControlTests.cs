@@ -7,13 +7,6 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
     {
         private static readonly string[] Defaults = { "000001 65536 01/2000 0F/800", "100001 65536 02/2000 --/----", "300001 65536 04/125 --/----", "400001 65536 03/125 10/100" };
 
-        private static MOD_IXVARO_CustomControl Custom(MOD_IXVARO_MachineControl node)
-        {
-            Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 1;
-            Editor.Get<RadioButton>(node, "rdCustom").Checked = true;
-            return (MOD_IXVARO_CustomControl)Editor.Get<LinkLabel>(node, "linkAdd").Parent;
-        }
-
         /// <summary>Fills the function-code dialog and presses its OK.</summary>
         private static System.Action<Form> Fill(string address, string range)
         {
@@ -30,7 +23,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         {
             Editor editor = new Editor();
             MOD_IXVARO_MachineControl node = Editor.Show(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio"));
-            MOD_IXVARO_CustomControl custom = Custom(node);
+            MOD_IXVARO_CustomControl custom = Editor.Custom(node);
             Assert.Equal(Defaults, Editor.Rows(custom.listFunCode.listView));
             custom.listFunCode.listView.Items[3].Selected = true;
             Editor.Modal(() => Editor.Raise(custom, "linkAdd_LinkClicked"), Fill("400101", "10"));
@@ -41,7 +34,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             Assert.Equal("06", editor.Api["[node],CustomCnt"]);
             Assert.Equal("0000,00100,400101  ,00010,03,0125,10,0100", editor.Api["[node],Custom05"]);
             Assert.Equal("0000,00110,400111  ,65426,03,0125,10,0100", editor.Api["[node],Custom06"]);
-            Assert.Equal(rows, Editor.Rows(Custom(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio")).listFunCode.listView));
+            Assert.Equal(rows, Editor.Rows(Editor.Custom(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio")).listFunCode.listView));
         }
 
         [Fact]
@@ -65,7 +58,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         [Fact]
         public void FuncCodeForm_RefusesBadEntriesAndFixesSingleWrites()
         {
-            MOD_IXVARO_CustomControl custom = Custom(Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio")));
+            MOD_IXVARO_CustomControl custom = Editor.Custom(Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio")));
             custom.listFunCode.listView.Items[0].Selected = true;
             string address = null;
             decimal boundary = 0, range = 0, write = 0;
@@ -94,7 +87,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         [Fact]
         public void ConfigAndDelete_NeedASelectedRowAndDeleteRemovesIt()
         {
-            MOD_IXVARO_CustomControl custom = Custom(Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio")));
+            MOD_IXVARO_CustomControl custom = Editor.Custom(Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio")));
             Editor.Modal(() => Editor.Raise(custom, "linkConfig_LinkClicked"), Editor.Answer("Select an item"));
             Editor.Modal(() => Editor.Raise(custom, "linkDelete_LinkClicked"), Editor.Answer("Select an item"));
             custom.listFunCode.listView.Items[1].Selected = true;
@@ -106,7 +99,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         public void Config_UnderIecEditsTheAreaOfTheRowShown()
         {
             MOD_IXVARO_MachineControl node = Editor.Show(new Editor().Open<MOD_IXVARO_MachineControl>("guimachinesio"));
-            MOD_IXVARO_CustomControl custom = Custom(node);
+            MOD_IXVARO_CustomControl custom = Editor.Custom(node);
             Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 0;
             Editor.Get<CheckBox>(node, "chIEC61131").Checked = true;
             Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 1;
@@ -125,7 +118,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
         {
             Editor editor = new Editor();
             MOD_IXVARO_MachineControl node = Editor.Show(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio"));
-            MOD_IXVARO_FuncCodeControl list = Custom(node).listFunCode;
+            MOD_IXVARO_FuncCodeControl list = Editor.Custom(node).listFunCode;
             MOD_IXVARO_FuncItem item = (MOD_IXVARO_FuncItem)list.m_ListView[3];
             MOD_IXVARO_FuncCodeForm form = new MOD_IXVARO_FuncCodeForm(0, true, null);
             list.m_ListView.Clear();
@@ -152,7 +145,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             editor.Api["[node],CustomCnt"] = "02";
             editor.Api["[node],Custom01"] = "0000,00000,400001  ,00100,03,0125,10,0100";
             editor.Api["[node],Custom02"] = "0000,00100,400101  ,00100,04,0125,10,0100";
-            MOD_IXVARO_CustomControl custom = Custom(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio"));
+            MOD_IXVARO_CustomControl custom = Editor.Custom(editor.Open<MOD_IXVARO_MachineControl>("guimachinesio"));
             Assert.Equal(new[] { "400001 100 03/125 10/100" }, Editor.Rows(custom.listFunCode.listView));
         }
 

@@ -45,6 +45,14 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             return control;
         }
 
+        /// <summary>The node panel's frame tab in custom mode, as a user opens it.</summary>
+        public static MOD_IXVARO_CustomControl Custom(MOD_IXVARO_MachineControl node)
+        {
+            Get<TabControl>(node, "tabSetting").SelectedIndex = 1;
+            Get<RadioButton>(node, "rdCustom").Checked = true;
+            return (MOD_IXVARO_CustomControl)Get<LinkLabel>(node, "linkAdd").Parent;
+        }
+
         /// <summary>Text typed into a spin box, not yet committed.</summary>
         public static void Type(NumericUpDown spin, string text)
         {

@@ -15,13 +15,6 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             return path;
         }
 
-        private static MOD_IXVARO_CustomControl Custom(MOD_IXVARO_MachineControl node)
-        {
-            Editor.Get<TabControl>(node, "tabSetting").SelectedIndex = 1;
-            Editor.Get<RadioButton>(node, "rdCustom").Checked = true;
-            return (MOD_IXVARO_CustomControl)Editor.Get<LinkLabel>(node, "linkAdd").Parent;
-        }
-
         [Fact]
         public void ExportThenImport_BringsBackTheSettings()
         {
@@ -37,7 +30,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             Assert.Contains("<Mode>AutoAdjust</Mode>", xml);
             Assert.Contains("<FrameLength>100</FrameLength>", xml);
 
-            MOD_IXVARO_CustomControl list = Custom(node);
+            MOD_IXVARO_CustomControl list = Editor.Custom(node);
             list.listFunCode.listView.Items[1].Selected = true;
             Editor.Raise(list, "linkDelete_LinkClicked");
             string[] rows = Editor.Rows(list.listFunCode.listView);
