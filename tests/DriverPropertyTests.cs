@@ -32,6 +32,9 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             string node = (string)editor.Driver.GetPropertySummary(Editor.ID, "[node,summary]");
             Assert.Contains("Slave address: 2", node);
             Assert.Contains("Max query: Auto adjust (254 bytes)", node);
+            editor.Api["[node],model"] = "18";
+            editor.Api["[node],IECOdr"] = "2";
+            Assert.Contains("IEC 61131 syntax: 1 based", (string)editor.Driver.GetPropertySummary(Editor.ID, "[node,summary]"));
             Assert.Null(editor.Driver.GetPropertySummary(Editor.ID, "[dev,summary]"));
             Assert.Equal(96u, editor.Driver.InQuiry(Editor.ID, "[sio],speed"));
             Assert.Equal(uint.MaxValue, editor.Driver.InQuiry(Editor.ID, "[node],Custom01"));

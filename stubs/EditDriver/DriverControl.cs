@@ -54,6 +54,7 @@ namespace BradeVel.BaseClasses.EditDriver
         public object GetSummary()
         {
             m_Summary.Clear();
+            CreateControl();
             m_IsSummary = true;
             try
             {
