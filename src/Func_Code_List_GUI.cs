@@ -397,7 +397,6 @@ namespace BradeVel.Drivers.MOD_IXVARO
 							NewList.Add(TempItem);
 
 							endsearch=true;
-							deleteListStartindex++; //the next record is still waiting for check.
 						}
 					}
 					//case: previous item is overwritten by the current item partially.
@@ -409,7 +408,6 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						NewList.Add(TempItem);
 						
 						endsearch=true;
-						deleteListStartindex++; //the next record is still waiting for check.
 					}
 					//case: new item is not adjacent to the previous items.
 					else if((AddListItem.uiAddress>uiStartAddress || (AddListItem.uiAddress+AddListItem.uiRange-1) < uiEndAddress))
@@ -551,6 +549,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				listView.Items[startID].EnsureVisible();
 				listView.Select();
 			}
+			tdlg.Dispose();
 		}
 
 		public int GetID_ListView(MOD_IXVARO_FuncItem selItem)

@@ -240,6 +240,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				listFunCode.listView.Items[nAppendIndex].EnsureVisible();
 				listFunCode.listView.Select();		
 			}
+			addListForm.Dispose();
 
 
 		}
@@ -272,6 +273,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					listFunCode.listView.Items[nAppendIndex].EnsureVisible();
 					listFunCode.listView.Select();		
 				}
+				addListForm.Dispose();
 			}
 			else{
               	System.Resources.ResourceManager rm = new System.Resources.ResourceManager(this.GetType().Namespace

@@ -281,19 +281,19 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						{
 							t = 2;
 						}
-						string strTemp = strAddress.Substring(0, t );
+						string strTemp = ( ( strAddress != null ) && ( strAddress.Length >= t ) ) ? strAddress.Substring(0, t ) : "";
 						if( t == 1 && ( strTemp == "0" || strTemp == "1" ))
 						{
 							bAdd = true;
 						}
 						// "%MW" also starts with "%M", so it is excluded to keep word addresses
 						// from being read as bits.
-						if( t == 2 && ( strTemp == "%M" && !(strAddress.Substring(0,3)=="%MW" ) ) )
+						if( t == 2 && ( strTemp == "%M" && !strAddress.StartsWith("%MW") ) )
 						{
 							bAdd = true;
 						}
 						byte[] arrBytes = null;
-						if (((strAddress != null) || (strAddress != ""))
+						if (((strAddress != null) && (strAddress != ""))
 							&& (m_api.StringToDeviceItem(usModel, strAddress, ref arrBytes, bAdd) == 0))
 						{
 							if ((this.Group != "guidsystemdevice") || m_api.IsSystemDeviceItem(arrBytes) )

@@ -201,7 +201,9 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		{
 			try
 			{
-				uint	val	= uint.Parse(spinFrame.Text);
+				// Text that is not a number reads as 0, so it gets the range error.
+				uint	val;
+				uint.TryParse(spinFrame.Text, out val);
 				if( val == decFrameLenOldVal )
 				{
 					spinFrame.Text = val.ToString();

@@ -905,6 +905,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				// The address box is validated again once the picker returns OK.
 				textAddress_Leave(sender, e);
 			}
+			dlInput.Dispose();
 		}//btnAddress_Click
 
 		private void cmbWriteFunc_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -1479,7 +1479,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			}
 			catch
 			{
-				return true;
+				return false;
 			}
 		}
 
@@ -2394,7 +2394,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				}
 			}
 			
-			return true;
+			// The last group gets the same end and total check as the others.
+			return (uiMaxAddress <= 65535) && (uiRangeSum <= 65536);
 		}
 
 		UInt32 GetWriteItem(ArrayList ListViewTemp, UInt32 uiDeviceCode)

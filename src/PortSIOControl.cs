@@ -441,8 +441,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
             // Text is written before Value so that the two agree.
             if (udtimeout.Text.Length <= 3)
             {
-                uint timeout = uint.Parse(udtimeout.Text);
-                if (bSave == true && (timeout < 1 || 127 < timeout))
+                uint timeout;
+                if (!uint.TryParse(udtimeout.Text, out timeout) || bSave == true && (timeout < 1 || 127 < timeout))
                 {   // チェック外
                     udtimeout.Text = decTimeoutOldVal.ToString();
                     udtimeout.Value = decTimeoutOldVal;
@@ -469,10 +469,9 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
             if (udretry.Text.Length <= 3)
             {
-                // uint.Parse throws on empty or non-numeric text, since there is no try block
-                // here.
-                uint retry = uint.Parse(udretry.Text);
-                if (bSave == true && (retry < 0 || 255 < retry))
+                // Empty or non-numeric text resets to the last good value.
+                uint retry;
+                if (!uint.TryParse(udretry.Text, out retry) || bSave == true && (retry < 0 || 255 < retry))
                 {   // チェック外
                     udretry.Text = decRetryOldVal.ToString();
                     udretry.Value = decRetryOldVal;
@@ -500,8 +499,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
                 // check when saving.
                 if (udTxWait_L.Text.Length <= 4)
                 {   // ４桁以下を確認
-                    uint txWait = uint.Parse(udTxWait_L.Text);
-                    if (bSave == true && (txWait < 0 || 5000 < txWait))
+                    uint txWait;
+                    if (!uint.TryParse(udTxWait_L.Text, out txWait) || bSave == true && (txWait < 0 || 5000 < txWait))
                     {   // チェック外
                         udTxWait_L.Text = decTxWaitOldVal.ToString();
                         udTxWait_L.Value = decTxWaitOldVal;

@@ -182,6 +182,13 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
                 picker.DialogResult = DialogResult.Cancel;
             });
             Assert.Equal("%M,%MW,%MW|2", shown);
+            iec.textAddress.Text = "%";
+            Editor.Modal(() => Editor.Raise(iec, "btnAddress_Click"), delegate(Form picker)
+            {
+                shown = Editor.Get<ComboBox>(picker, "ComboDeviceType").Text + "|" + Editor.Get<TextBox>(picker, "EditAddress").Text;
+                picker.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("%MW|00000", shown);
         }
     }
 }

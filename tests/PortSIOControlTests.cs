@@ -88,6 +88,15 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             Get<NumericUpDown>(port, "udTimeout").Value = 0;
             Assert.Equal(0u, port.DoDataExchange(true));
             Assert.Equal("3", editor.Api["[sio],timeout"]);
+            Get<NumericUpDown>(port, "udTimeout").Value = 5;
+            Get<NumericUpDown>(port, "udRetry").Value = 4;
+            Editor.Type(Get<NumericUpDown>(port, "udTimeout"), "");
+            Editor.Type(Get<NumericUpDown>(port, "udRetry"), "x");
+            Get<NumericUpDown>(port, "udTxWait_L").Value = 20;
+            Assert.Equal(0u, port.DoDataExchange(true));
+            Assert.Equal("3", editor.Api["[sio],timeout"]);
+            Assert.Equal("2", editor.Api["[sio],retry"]);
+            Assert.Equal("20", editor.Api["[sio],txwait"]);
         }
     }
 }
