@@ -1709,7 +1709,6 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		}
 
 		
-		//Create Function DDX_PlcModel
 		public virtual string DDX_PlcModel			(		bool	 	bSave,
 			string		strPropertyName,
 			string		strValue )
@@ -1746,7 +1745,6 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			m_api.GetDefaultProperty(strPropertyName,out res);
 			return res;
 		}
-		//End Create Function DDX_PlcModel
 
 		private void rdAutoadjust_CheckedChanged(object sender, System.EventArgs e)
 		{
