@@ -62,37 +62,35 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
             InitializeComponent();
 
-            ComboBox cb1 = (ComboBox)ControlGet("cbSpeed");
-            RadioButton rd1 = (RadioButton)ControlGet("rdLength7");
-            RadioButton rd2 = (RadioButton)ControlGet("rdLength8");
-            RadioButton rd3 = (RadioButton)ControlGet("rdParityNone");
-            RadioButton rd4 = (RadioButton)ControlGet("rdParityEven");
-            RadioButton rd5 = (RadioButton)ControlGet("rdParityOdd");
-            RadioButton rd6 = (RadioButton)ControlGet("rdStop1");
-            RadioButton rd7 = (RadioButton)ControlGet("rdStop2");
-            Label lb1 = (Label)ControlGet("lbTxWait");
-            Label lb2 = (Label)ControlGet("lbTxWait1");
-            NumericUpDown ud1 = (NumericUpDown)ControlGet("udTxWait");
-            Button bn1 = (Button)ControlGet("bnDefault");
+            ComboBox cbSpeed = (ComboBox)ControlGet("cbSpeed");
+            RadioButton rdLength7 = (RadioButton)ControlGet("rdLength7");
+            RadioButton rdLength8 = (RadioButton)ControlGet("rdLength8");
+            RadioButton rdParityNone = (RadioButton)ControlGet("rdParityNone");
+            RadioButton rdParityEven = (RadioButton)ControlGet("rdParityEven");
+            RadioButton rdParityOdd = (RadioButton)ControlGet("rdParityOdd");
+            RadioButton rdStop1 = (RadioButton)ControlGet("rdStop1");
+            RadioButton rdStop2 = (RadioButton)ControlGet("rdStop2");
+            Label lbTxWait = (Label)ControlGet("lbTxWait");
+            Button bnDefault = (Button)ControlGet("bnDefault");
 
-            cb1.SelectedIndexChanged += new EventHandler(this.cbSpeed_SelectedIndexChanged);
-            rd1.Click += new EventHandler(this.rdLength7_Click);
-            rd2.Click += new EventHandler(this.rdLength8_Click);
-            rd3.Click += new EventHandler(this.rdParityNone_Click);
-            rd4.Click += new EventHandler(this.rdParityEven_Click);
-            rd5.Click += new EventHandler(this.rdParityOdd_Click);
-            rd6.Click += new EventHandler(this.rdStop1_Click);
-            rd7.Click += new EventHandler(this.rdStop2_Click);
+            cbSpeed.SelectedIndexChanged += new EventHandler(this.cbSpeed_SelectedIndexChanged);
+            rdLength7.Click += new EventHandler(this.rdLength7_Click);
+            rdLength8.Click += new EventHandler(this.rdLength8_Click);
+            rdParityNone.Click += new EventHandler(this.rdParityNone_Click);
+            rdParityEven.Click += new EventHandler(this.rdParityEven_Click);
+            rdParityOdd.Click += new EventHandler(this.rdParityOdd_Click);
+            rdStop1.Click += new EventHandler(this.rdStop1_Click);
+            rdStop2.Click += new EventHandler(this.rdStop2_Click);
 
 
             //送信ウエイトタイム
             udTxWait_L.Maximum = 5000;
             udTxWait_L.Minimum = 0;
 
-            cb1.Items.Clear();
+            cbSpeed.Items.Clear();
             // The order must match the index switch in Get_cbSpeed_SelectedIndex and the stored
             // codes in DoDataExchange. Index 0 is 2400 and index 6 is 115200.
-            cb1.Items.AddRange(new object[] { "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
+            cbSpeed.Items.AddRange(new object[] { "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
 
             //フロー制御のXON/XOFF無効
             this.ControlEnable("rdFlowXONXOFF", false);
@@ -105,16 +103,16 @@ namespace BradeVel.Drivers.MOD_IXVARO
             this.ControlShow("udTxWait", false);
 
             //グループボックスの移動
-            grTxWait.Location = new System.Drawing.Point(grTxWait.Location.X, lb1.Location.Y);
+            grTxWait.Location = new System.Drawing.Point(grTxWait.Location.X, lbTxWait.Location.Y);
             //MOD_GRSラベルの表示
-            lbTxWait_L.Text = lb1.Text;
+            lbTxWait_L.Text = lbTxWait.Text;
 
             //エアプレイン高さの再計算
             base.Size = new System.Drawing.Size(base.Size.Width, grTxWait.Location.Y + grTxWait.Size.Height);
 
             // Places the default button at the bottom-right corner of the resized panel.
-            System.Drawing.Point ptButton = new System.Drawing.Point(base.Size.Width - bn1.Size.Width, base.Size.Height - bn1.Size.Height);
-            bn1.Location = ptButton;
+            System.Drawing.Point ptButton = new System.Drawing.Point(base.Size.Width - bnDefault.Size.Width, base.Size.Height - bnDefault.Size.Height);
+            bnDefault.Location = ptButton;
 
 
             // Setting RTU here runs rdModeRTU_CheckedChanged, which checks the default box before
