@@ -1133,19 +1133,16 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		{
 			string strTemp = null;
 			string headDevCategory = "Custom0";
-			string tailDevCategory = "Custom";
 			string strValue;
 			string strDevItem;
 			string strAddress;
 			string strrange;
 			string strReadFunc;
-			string strReadBoundry;
+			string strReadBoundary;
 			string strWriteFunc;
-			string strWriteBoundry;
+			string strWriteBoundary;
 			int nCount;
 			string strSettingForZero = "00000";
-			string strem1;
-			string strem2;
 
 			if (bSave)
 			{
@@ -1159,15 +1156,15 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				m_api[string.Format("[node],{0}", "CustomCnt")] = "0" + nCount.ToString();
 				
 				
-				string strTitle = "        ";
+				string strSpaces = "        ";
 				MOD_IXVARO_FuncCodeForm frmFuncCodeForm = new MOD_IXVARO_FuncCodeForm(uiPlcModel, true, null);
 				for (int i = 0; i < nCount; i++)
 				{
-					strem1 = "--";
-					strem2 = "----";
+					strWriteFunc = "--";
+					strWriteBoundary = "----";
 					
 					headDevCategory = "Custom0";
-					strTemp = headDevCategory += (i + 1).ToString();
+					strTemp = headDevCategory + (i + 1).ToString();
 
 					strDevItem = ctlFrame.listFunCode.listView.Items[i].SubItems[0].Text;
 					frmFuncCodeForm.StringToDeviceItem(strDevItem);
@@ -1186,7 +1183,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					if (strDevItem.Length < 8)
 					{
 						// The device item is right-padded with spaces to eight characters.
-						strDevItem += strTitle.Substring(0, 8 - strDevItem.Length);
+						strDevItem += strSpaces.Substring(0, 8 - strDevItem.Length);
 					}
 					strValue += strDevItem;
 					strValue += ",";
@@ -1200,25 +1197,25 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					strReadFunc = ctlFrame.listFunCode.listView.Items[i].SubItems[2].Text;
 					strValue += strReadFunc;
 					strValue += ",";
-					strReadBoundry = ctlFrame.listFunCode.listView.Items[i].SubItems[3].Text;
-					if (strReadBoundry.Length < 4)
+					strReadBoundary = ctlFrame.listFunCode.listView.Items[i].SubItems[3].Text;
+					if (strReadBoundary.Length < 4)
 					{
-						strReadBoundry = strSettingForZero.Substring(0, 4 - strReadBoundry.Length) + strReadBoundry;
+						strReadBoundary = strSettingForZero.Substring(0, 4 - strReadBoundary.Length) + strReadBoundary;
 					}
-					strValue += strReadBoundry;
+					strValue += strReadBoundary;
 					strValue += ",";
 					if ("--" != ctlFrame.listFunCode.listView.Items[i].SubItems[4].Text)
 					{
-						strem1 = ctlFrame.listFunCode.listView.Items[i].SubItems[4].Text;
-						strem2 = ctlFrame.listFunCode.listView.Items[i].SubItems[5].Text;
-						if (strem2.Length < 4)
+						strWriteFunc = ctlFrame.listFunCode.listView.Items[i].SubItems[4].Text;
+						strWriteBoundary = ctlFrame.listFunCode.listView.Items[i].SubItems[5].Text;
+						if (strWriteBoundary.Length < 4)
 						{
-							strem2 = strSettingForZero.Substring(0, 4 - strem2.Length) + strem2;
+							strWriteBoundary = strSettingForZero.Substring(0, 4 - strWriteBoundary.Length) + strWriteBoundary;
 						}
 					}
-						strValue += strem1;
+						strValue += strWriteFunc;
 						strValue += ",";
-						strValue += strem2;
+						strValue += strWriteBoundary;
 
 					string propCustom = string.Format("[node],{0}", strTemp);
 					m_api[propCustom] = strValue;
@@ -1226,8 +1223,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 				for (int i = nCount + 1; i <= 20; i++)
 				{
-					headDevCategory = (i <= 9) ? headDevCategory = "Custom0" : "Custom";
-					strTemp = headDevCategory += i.ToString();
+					headDevCategory = (i <= 9) ? "Custom0" : "Custom";
+					strTemp = headDevCategory + i.ToString();
 					string propCustom = string.Format("[node],{0}", strTemp);
 					m_api[propCustom] = "----,-----,------  ,-----,--,----,--,----";
 				}
@@ -1254,15 +1251,12 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			{
 				string strTemp = null;
 				string headDevCategory = "Custom0";
-				string tailDevCategory = "Custom";
 				string strValue;
 				string strDevItem;
 				string strAddress;
 				string strrange;
 				string strReadFunc;
-				string strReadBoundry;
-				string strWriteFunc;
-				string strWriteBoundry;
+				string strReadBoundary;
 				MOD_IXVARO_FuncCodeForm frmFuncCodeForm = new MOD_IXVARO_FuncCodeForm(uiPlcModel, true, null);
                  
 				if (bSave == true)
@@ -1307,16 +1301,16 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					}
 
 					string strSettingForZero = "00000";
-					string strTitle = "        ";
+					string strSpaces = "        ";
 					for (int i = 0; i < nCount; i++)
 					{
-						string strem1 = "--";
-						string strem2 = "----";
+						string strWriteFunc = "--";
+						string strWriteBoundary = "----";
 						// Slot names are two-digit: items one to nine use "Custom0" plus the
 						// digit, and items from ten use "Custom". For example, i = 9 gives
 						// "Custom10".
-						headDevCategory = (i < 9) ? headDevCategory = "Custom0" : "Custom";
-						strTemp = headDevCategory += (i + 1).ToString();
+						headDevCategory = (i < 9) ? "Custom0" : "Custom";
+						strTemp = headDevCategory + (i + 1).ToString();
 
 						strDevItem = ctlCustom.listFunCode.listView.Items[i].SubItems[0].Text;
 						frmFuncCodeForm.StringToDeviceItem(strDevItem);
@@ -1332,7 +1326,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						strValue += ",";
 						if (strDevItem.Length < 8)
 						{
-							strDevItem += strTitle.Substring(0, 8 - strDevItem.Length);
+							strDevItem += strSpaces.Substring(0, 8 - strDevItem.Length);
 						}
 						strValue += strDevItem;
 						strValue += ",";
@@ -1346,25 +1340,25 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						strReadFunc = ctlCustom.listFunCode.listView.Items[i].SubItems[2].Text;
 						strValue += strReadFunc;
 						strValue += ",";
-						strReadBoundry = ctlCustom.listFunCode.listView.Items[i].SubItems[3].Text;
-						if (strReadBoundry.Length < 4)
+						strReadBoundary = ctlCustom.listFunCode.listView.Items[i].SubItems[3].Text;
+						if (strReadBoundary.Length < 4)
 						{
-							strReadBoundry = strSettingForZero.Substring(0, 4 - strReadBoundry.Length) + strReadBoundry;
+							strReadBoundary = strSettingForZero.Substring(0, 4 - strReadBoundary.Length) + strReadBoundary;
 						}
-						strValue += strReadBoundry;
+						strValue += strReadBoundary;
 						strValue += ",";
 						if ("--" != ctlCustom.listFunCode.listView.Items[i].SubItems[4].Text)
 						{
-							strem1 = ctlCustom.listFunCode.listView.Items[i].SubItems[4].Text;
-							strem2 = ctlCustom.listFunCode.listView.Items[i].SubItems[5].Text;
-							if (strem2.Length < 4)
+							strWriteFunc = ctlCustom.listFunCode.listView.Items[i].SubItems[4].Text;
+							strWriteBoundary = ctlCustom.listFunCode.listView.Items[i].SubItems[5].Text;
+							if (strWriteBoundary.Length < 4)
 							{
-								strem2 = strSettingForZero.Substring(0, 4 - strem2.Length) + strem2;
+								strWriteBoundary = strSettingForZero.Substring(0, 4 - strWriteBoundary.Length) + strWriteBoundary;
 							}
 						}
-						strValue += strem1;
+						strValue += strWriteFunc;
 						strValue += ",";
-						strValue += strem2;
+						strValue += strWriteBoundary;
 
 						string propCustom = string.Format("[node],{0}", strTemp);
 						m_api[propCustom] = strValue;
@@ -1374,8 +1368,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					// shorter list does not leave stale entries from an earlier, longer one.
 					for (int i = nCount + 1; i <= 20; i++)
 					{
-						headDevCategory = (i <= 9) ? headDevCategory = "Custom0" : "Custom";
-						strTemp = headDevCategory += i.ToString();
+						headDevCategory = (i <= 9) ? "Custom0" : "Custom";
+						strTemp = headDevCategory + i.ToString();
 						string propCustom = string.Format("[node],{0}", strTemp);
 						m_api[propCustom] = "----,-----,------  ,-----,--,----,--,----";
 					}
@@ -1403,8 +1397,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 							MOD_IXVARO_FuncItem Item;
 							for (int i = 0; i < uiCustomCnt; i++)
 							{
-								headDevCategory = (i < 9) ? headDevCategory = "Custom0" : "Custom";
-								strTemp = headDevCategory += (i + 1).ToString();
+								headDevCategory = (i < 9) ? "Custom0" : "Custom";
+								strTemp = headDevCategory + (i + 1).ToString();
 								string propCustom = string.Format("[node],{0}", strTemp);
 
 								strValue = m_api[propCustom].ToString();
