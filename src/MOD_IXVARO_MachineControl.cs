@@ -43,7 +43,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		private UInt32 uiDWOdr;
 		private UInt32 uiBitWtHR;
 		private UInt32 uiAdjust;
-		private UInt32 uiFlamelength;
+		private UInt32 uiFramelength;
 		private MOD_IXVARO_FrameControl ctlFrame;
 		private MOD_IXVARO_CustomControl ctlCustom;
 		private System.Windows.Forms.Panel panel1;
@@ -1846,7 +1846,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			uiOldIECOdr = uiIECOdr;
 			uiOldDWOdr = uiDWOdr;
 			uiOldAdjust = uiAdjust;
-			uiOldFramelength = uiFlamelength;
+			uiOldFramelength = uiFramelength;
 			XmlTextReader reader = null;
             
 			try
@@ -1974,7 +1974,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									// so Mode must come first in the file.
 									if ((uiAdjust == 0x0) && ((int.Parse(reader.Value) <= ctlFrame.spinFrame.Maximum) && (int.Parse(reader.Value) >= ctlFrame.spinFrame.Minimum)))
 									{
-										uiFlamelength = System.UInt32.Parse(reader.Value);
+										uiFramelength = System.UInt32.Parse(reader.Value);
 									}
 									else
 									{
@@ -2286,7 +2286,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						uiIECOdr = uiOldIECOdr;
 						uiDWOdr = uiOldDWOdr;
 						uiAdjust = uiOldAdjust;
-						uiFlamelength = uiOldFramelength;
+						uiFramelength = uiOldFramelength;
 						SetPlcModelForListView();
 						ResourceManager resMgr = new ResourceManager(string.Format("{0}.{1}", GetType().Namespace, "MOD_IXVARO_String"), Assembly.GetExecutingAssembly());
 						string msgImportError = resMgr.GetString("Import_Error");
@@ -2311,7 +2311,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				uiIECOdr = uiOldIECOdr;
 				uiDWOdr = uiOldDWOdr;
 				uiAdjust = uiOldAdjust;
-				uiFlamelength = uiOldFramelength;
+				uiFramelength = uiOldFramelength;
 				SetPlcModelForListView();
 				ResourceManager resMgr = new ResourceManager(string.Format("{0}.{1}", GetType().Namespace, "MOD_IXVARO_String"), Assembly.GetExecutingAssembly());
 				string msgImportError = resMgr.GetString("Import_Error");
@@ -2441,8 +2441,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				rdCustom.Checked = false;
 				// The frame length is pushed into the spin control and stored before the frame
 				// rows are rebuilt from it.
-				ctlFrame.spinFrame.Text = uiFlamelength.ToString();
-				ctlFrame.spinFrame.Value = uiFlamelength;
+				ctlFrame.spinFrame.Text = uiFramelength.ToString();
+				ctlFrame.spinFrame.Value = uiFramelength;
 				SetAutoFrameLen(true);
 				SetFrameCfg(false, true);
 			}
