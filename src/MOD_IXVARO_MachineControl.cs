@@ -1858,18 +1858,14 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					MOD_IXVARO_FuncItem Item;
 					Item = new MOD_IXVARO_FuncItem();
 					MOD_IXVARO_FuncCodeForm frmFuncCodeForm = null;
-					UInt32 uiTemp = 0;
+					XMLFunCodeInfor funCodeElement = XMLFunCodeInfor.FunctionCode;
 					bool bException = false;
 
 					ArrayList ListViewTemp = new ArrayList();
 
-					// Each row counts start tags in column 0 and end tags in column 1. Rows are: 0
-					// declaration, 1 root, 2 ClearBits, 3 AddressMode, 4 DWORD, 5 the FunctionCode
-					// container, 6 Mode, 7 FrameLength, 8 Setting, 9 Address, 10 Range, 11 Read,
-					// 12 and 13 the read code and boundary, 14 Write, 15 and 16 the write code and
-					// boundary.
-					UInt32[,] uiFound = new UInt32[17, 2];
-					for (UInt32 i = 0; i < 17; i++)
+					// Each XMLCheckElement row counts start tags in column 0 and end tags in column 1.
+					UInt32[,] uiFound = new UInt32[(int)XMLCheckElement.Max_Check_Item, 2];
+					for (UInt32 i = 0; i < (UInt32)XMLCheckElement.Max_Check_Item; i++)
 					{
 						uiFound[i, 0] = 0;
 						uiFound[i, 1] = 0;
@@ -1882,10 +1878,10 @@ namespace BradeVel.Drivers.MOD_IXVARO
 							switch (reader.Name)
 							{
 								case "ModbusConfiguration":
-									uiFound[1, 0]++;
+									uiFound[(int)XMLCheckElement.ModbusConfiguration, 0]++;
 									break;
 								case "ClearBits":
-									uiFound[2, 0]++;
+									uiFound[(int)XMLCheckElement.ClearBits, 0]++;
 									// Reading once more moves onto the element's text node, whose
 									// Value holds the setting.
 									reader.Read();
@@ -1905,7 +1901,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									}
 									break;
 								case "AddressMode":
-									uiFound[3, 0]++;
+									uiFound[(int)XMLCheckElement.AddressMode, 0]++;
 									reader.Read();
 									if (reader.Value == "ModiconSyntax")
 									{
@@ -1929,7 +1925,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									}
 									break;
 								case "DWORD":
-									uiFound[4, 0]++;
+									uiFound[(int)XMLCheckElement.DWORD, 0]++;
 									reader.Read();
 									if (reader.Value == "L/H")
 									{
@@ -1949,7 +1945,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 								case "Mode":
 									SetPlcModelForListView();
-									uiFound[6, 0]++;
+									uiFound[(int)XMLCheckElement.Mode, 0]++;
 									reader.Read();
 									if (reader.Value == "AutoAdjust")
 									{
@@ -1967,7 +1963,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									}
 									break;
 								case "FrameLength":
-									uiFound[7, 0]++;
+									uiFound[(int)XMLCheckElement.FrameLength, 0]++;
 									reader.Read();
 									// The frame length must lie within the spin control's own
 									// limits. It is accepted only after Mode has set auto-adjust,
@@ -1983,10 +1979,10 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									break;
 
 								case "Setting":
-									uiFound[8, 0]++;
+									uiFound[(int)XMLCheckElement.Setting, 0]++;
 									break;
 								case "Address":
-									uiFound[9, 0]++;
+									uiFound[(int)XMLCheckElement.Address, 0]++;
 									reader.Read();
 									// Address needs frmFuncCodeForm, which is created only when
 									// Mode is read. An Address before Mode throws, and the catch
@@ -2002,59 +1998,59 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									}
 									break;
 								case "Range":
-									uiFound[10, 0]++;
+									uiFound[(int)XMLCheckElement.Range, 0]++;
 									reader.Read();
 									Item.uiRange = System.UInt32.Parse(reader.Value);
 									break;
 
 
 								case "Read":
-									uiFound[11, 0]++;
-									// uiTemp records whether a FunctionCode or Boundary that
-									// follows belongs to Read (1), Write (2) or neither (0). The
+									uiFound[(int)XMLCheckElement.Read, 0]++;
+									// funCodeElement records whether a FunctionCode or Boundary
+									// that follows belongs to Read, Write or neither. The
 									// write fields are reset here because a Setting for a
 									// read-only device has no Write element.
-									uiTemp = 1;
+									funCodeElement = XMLFunCodeInfor.ReadFunCode;
 									Item.uiReadFunc = 0;
 									Item.uiReadBoundary = 0;
 									Item.uiWriteFunc = 0;
 									Item.uiWriteBoundary = 0;
 									break;
 								case "Write":
-									uiFound[14, 0]++;
-									uiTemp = 2;
+									uiFound[(int)XMLCheckElement.Write, 0]++;
+									funCodeElement = XMLFunCodeInfor.WriteFunCode;
 									break;
 								case "FunctionCode":
 									reader.Read();
-									if (uiTemp == 1)
+									if (funCodeElement == XMLFunCodeInfor.ReadFunCode)
 									{
-										uiFound[12, 0]++;
+										uiFound[(int)XMLCheckElement.Read_FunCode, 0]++;
 										Item.uiReadFunc = System.UInt32.Parse(reader.Value);
 									}
-									else if (uiTemp == 2)
+									else if (funCodeElement == XMLFunCodeInfor.WriteFunCode)
 									{
-										uiFound[15, 0]++;
+										uiFound[(int)XMLCheckElement.Write_FunCode, 0]++;
 										Item.uiWriteFunc = System.Convert.ToUInt32(reader.Value, 16);
 									}
 									else
 									{
 										// A FunctionCode outside Read and Write is the container
-										// element, counted in row 5.
-										uiFound[5, 0]++;
+										// element.
+										uiFound[(int)XMLCheckElement.FunctionCode, 0]++;
 									}
 									break;
 								case "Boundary":
 									reader.Read();
 									if (reader.NodeType == XmlNodeType.Text)
 									{
-										if (uiTemp == 1)
+										if (funCodeElement == XMLFunCodeInfor.ReadFunCode)
 										{
-											uiFound[13, 0]++;
+											uiFound[(int)XMLCheckElement.Read_Boundary, 0]++;
 											Item.uiReadBoundary = System.UInt32.Parse(reader.Value);
 										}
-										else if (uiTemp == 2)
+										else if (funCodeElement == XMLFunCodeInfor.WriteFunCode)
 										{
-											uiFound[16, 0]++;
+											uiFound[(int)XMLCheckElement.Write_Boundary, 0]++;
 											Item.uiWriteBoundary = System.UInt32.Parse(reader.Value);
 										}
 									}
@@ -2066,73 +2062,73 @@ namespace BradeVel.Drivers.MOD_IXVARO
 							switch (reader.Name)
 							{
 								case "ModbusConfiguration":
-									uiFound[1, 1]++;
+									uiFound[(int)XMLCheckElement.ModbusConfiguration, 1]++;
 									break;
 								case "ClearBits":
-									uiFound[2, 1]++;
+									uiFound[(int)XMLCheckElement.ClearBits, 1]++;
 									break;
 								case "AddressMode":
-									uiFound[3, 1]++;
+									uiFound[(int)XMLCheckElement.AddressMode, 1]++;
 									break;
 								case "DWORD":
-									uiFound[4, 1]++;
+									uiFound[(int)XMLCheckElement.DWORD, 1]++;
 									break;
 								case "FunctionCode":
-									if (uiTemp == 1)
+									if (funCodeElement == XMLFunCodeInfor.ReadFunCode)
 									{
-										uiFound[12, 1]++;
+										uiFound[(int)XMLCheckElement.Read_FunCode, 1]++;
 									}
-									else if (uiTemp == 2)
+									else if (funCodeElement == XMLFunCodeInfor.WriteFunCode)
 									{
-										uiFound[15, 1]++;
+										uiFound[(int)XMLCheckElement.Write_FunCode, 1]++;
 									}
 									else
 									{
-										uiFound[5, 1]++;
+										uiFound[(int)XMLCheckElement.FunctionCode, 1]++;
 									}
 									break;
 								case "Mode":
-									uiFound[6, 1]++;
+									uiFound[(int)XMLCheckElement.Mode, 1]++;
 									break;
 								case "FrameLength":
-									uiFound[7, 1]++;
+									uiFound[(int)XMLCheckElement.FrameLength, 1]++;
 									break;
 								case "Address":
-									uiFound[9, 1]++;
+									uiFound[(int)XMLCheckElement.Address, 1]++;
 									break;
 								case "Range":
-									uiFound[10, 1]++;
+									uiFound[(int)XMLCheckElement.Range, 1]++;
 									break;
 								case "Read":
-									uiFound[11, 1]++;
+									uiFound[(int)XMLCheckElement.Read, 1]++;
 									break;
 								case "Boundary":
-									if (uiTemp == 1)
+									if (funCodeElement == XMLFunCodeInfor.ReadFunCode)
 									{
-										uiFound[13, 1]++;
+										uiFound[(int)XMLCheckElement.Read_Boundary, 1]++;
 									}
-									else if (uiTemp == 2)
+									else if (funCodeElement == XMLFunCodeInfor.WriteFunCode)
 									{
-										uiFound[16, 1]++;
+										uiFound[(int)XMLCheckElement.Write_Boundary, 1]++;
 									}
 									break;
 								case "Write":
-									uiFound[14, 1]++;
+									uiFound[(int)XMLCheckElement.Write, 1]++;
 									break;
 								case "Setting":
-									uiFound[8, 1]++;
+									uiFound[(int)XMLCheckElement.Setting, 1]++;
 									// The item is copied into the list when its Setting closes.
 									// The same Item variable is then refilled for the next
 									// Setting.
 									ListViewTemp.Add(Item);
-									uiTemp = 0;
+									funCodeElement = XMLFunCodeInfor.FunctionCode;
 									break;
 							}
 						}
 						else if (reader.NodeType == XmlNodeType.XmlDeclaration)
 						{
-							uiFound[0, 0]++;
-							uiFound[0, 1]++;
+							uiFound[(int)XMLCheckElement.XmlDeclaration_Encode, 0]++;
+							uiFound[(int)XMLCheckElement.XmlDeclaration_Encode, 1]++;
 							// Only files that declare UTF-8 encoding are accepted. This matches
 							// what the export writes.
 							if (reader.Value.IndexOf("encoding=\"utf-8\"", 0) == -1)
@@ -2157,7 +2153,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						uiWriteAll = uiWrite128 + uiWrite0;
 					}
 
-					for (UInt32 i = 0; !bException && (i < 17); i++)
+					for (UInt32 i = 0; !bException && (i < (UInt32)XMLCheckElement.Max_Check_Item); i++)
 					{
 						// Any element whose start and end counts differ rejects the whole file.
 						if (uiFound[i, 0] != uiFound[i, 1])
@@ -2165,15 +2161,15 @@ namespace BradeVel.Drivers.MOD_IXVARO
 							bException = true;
 							break;
 						}
-						switch (i)
+						switch ((XMLCheckElement)i)
 						{
-							case 0:
-							case 1:	
-							case 2:
-							case 3:
-							case 4:
-							case 5:
-							case 6:
+							case XMLCheckElement.XmlDeclaration_Encode:
+							case XMLCheckElement.ModbusConfiguration:	
+							case XMLCheckElement.ClearBits:
+							case XMLCheckElement.AddressMode:
+							case XMLCheckElement.DWORD:
+							case XMLCheckElement.FunctionCode:
+							case XMLCheckElement.Mode:
 								// Each of these elements, including the declaration, must appear
 								// exactly once.
 								if (uiFound[i, 0] != 1)
@@ -2181,7 +2177,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									bException = true;
 								}
 								break;
-							case 7:
+							case XMLCheckElement.FrameLength:
 								// FrameLength is required in auto-adjust mode and forbidden in
 								// custom mode. The per-setting rows follow the same split.
 								if (uiAdjust == 0x0)
@@ -2199,12 +2195,12 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									}
 								}
 								break;
-							case 8:
-							case 9:
-							case 10:
-							case 11:
-							case 12:
-							case 13:
+							case XMLCheckElement.Setting:
+							case XMLCheckElement.Address:
+							case XMLCheckElement.Range:
+							case XMLCheckElement.Read:
+							case XMLCheckElement.Read_FunCode:
+							case XMLCheckElement.Read_Boundary:
 								if (uiAdjust == 0x0)
 								{
 									if (uiFound[i, 0] != 0)
@@ -2220,9 +2216,9 @@ namespace BradeVel.Drivers.MOD_IXVARO
 									}
 								}
 								break;
-							case 14:
-							case 15:
-							case 16:
+							case XMLCheckElement.Write:
+							case XMLCheckElement.Write_FunCode:
+							case XMLCheckElement.Write_Boundary:
 								if (uiAdjust == 0x0)
 								{
 									if (uiFound[i, 0] != 0)
