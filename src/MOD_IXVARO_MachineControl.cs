@@ -1424,7 +1424,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 								// CheckValidateSetting accepts only for device codes 0x81 and 0x1.
 								if (strValue.Substring(nPos, 2) == "--")
 								{
-									Item.uiWriteFunc = System.Convert.ToUInt32(0);
+									Item.uiWriteFunc = 0;
 								} 
 								else
 								{
@@ -1433,7 +1433,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 								nPos += 2 + 1;
 								if (strValue.Substring(nPos, 4) == "----")
 								{
-									Item.uiWriteBoundary = System.Convert.ToUInt32(0);
+									Item.uiWriteBoundary = 0;
 								}
 								else
 								{
@@ -2606,29 +2606,23 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			{
 				return ;
 			}
-			string strValue1, strValue2, strValue3, strValue4, strValue5;
+			string strRange, strReadFunc, strReadBoundary, strWriteFunc, strWriteBoundary;
 
-			UInt32 uiRange;
-			uiRange = ((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiRange;
-			strValue1 = uiRange.ToString();
+			strRange = ((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiRange.ToString();
 
-			strValue2 = ctlCustom.listFunCode.ChangetoHexString(((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiReadFunc);
-			UInt32 uiReadBoundary;
-			uiReadBoundary = ((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiReadBoundary;
-			strValue3 = uiReadBoundary.ToString();
+			strReadFunc = ctlCustom.listFunCode.ChangetoHexString(((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiReadFunc);
+			strReadBoundary = ((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiReadBoundary.ToString();
 
-			strValue4 = ctlCustom.listFunCode.ChangetoHexString(((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiWriteFunc);
-			UInt32 uiWriteBoundary;
-			uiWriteBoundary = ((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiWriteBoundary;
-			strValue5 = uiWriteBoundary.ToString();
+			strWriteFunc = ctlCustom.listFunCode.ChangetoHexString(((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiWriteFunc);
+			strWriteBoundary = ((MOD_IXVARO_FuncItem)ctlCustom.listFunCode.m_ListView[iCusItem]).uiWriteBoundary.ToString();
 			
 			w.WriteStartElement("Setting");
 			w.WriteElementString("Address", strDevItem);
-			w.WriteElementString("Range", strValue1);
+			w.WriteElementString("Range", strRange);
 
 			w.WriteStartElement("Read");
-			w.WriteElementString("FunctionCode", strValue2);
-			w.WriteElementString("Boundary", strValue3);
+			w.WriteElementString("FunctionCode", strReadFunc);
+			w.WriteElementString("Boundary", strReadBoundary);
 			w.WriteEndElement();
 
 			// Only device codes 0x0 and 0x80 get a Write element. The import check relies on the
@@ -2638,8 +2632,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				case 0x0:
 				case 0x80:
 					w.WriteStartElement("Write");
-					w.WriteElementString("FunctionCode", strValue4);
-					w.WriteElementString("Boundary", strValue5);
+					w.WriteElementString("FunctionCode", strWriteFunc);
+					w.WriteElementString("Boundary", strWriteBoundary);
 					w.WriteEndElement();
 					break;
 				default:
