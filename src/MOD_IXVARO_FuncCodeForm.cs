@@ -21,7 +21,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		private System.Windows.Forms.Label lbWriteFunc;
 		private System.Windows.Forms.Label lbWrite;
 		public System.Windows.Forms.TextBox textAddress;
-		private System.Windows.Forms.NumericUpDown spingRange;
+		private System.Windows.Forms.NumericUpDown spinRange;
 		private System.Windows.Forms.ComboBox cmbReadFunc;
 		private System.Windows.Forms.ComboBox cmbWriteFunc;
 		private System.Windows.Forms.NumericUpDown spinReadBoundary;
@@ -118,7 +118,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					int index = 0;
 					textAddress.Text = SelItem.SubItems[0].Text;
 					strAddress = textAddress.Text;
-					spingRange.Value = uint.Parse(SelItem.SubItems[1].Text);
+					spinRange.Value = uint.Parse(SelItem.SubItems[1].Text);
 
 					index = cmbReadFunc.FindString(SelItem.SubItems[2].Text, -1);
 					cmbReadFunc.Text = cmbReadFunc.Items[index].ToString();
@@ -175,7 +175,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					
 					// The loaded values become the fallback that bad edits revert to.
 					strOldAddress = textAddress.Text;
-					decOldRange = spingRange.Value;
+					decOldRange = spinRange.Value;
 					decOldReadBoundary = spinReadBoundary.Value;
 					decOldWriteBoundary = spinWriteBoundary.Value;
 				}
@@ -254,7 +254,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			this.lbWriteFunc = new System.Windows.Forms.Label();
 			this.lbWrite = new System.Windows.Forms.Label();
 			this.textAddress = new System.Windows.Forms.TextBox();
-			this.spingRange = new System.Windows.Forms.NumericUpDown();
+			this.spinRange = new System.Windows.Forms.NumericUpDown();
 			this.cmbReadFunc = new System.Windows.Forms.ComboBox();
 			this.cmbWriteFunc = new System.Windows.Forms.ComboBox();
 			this.spinReadBoundary = new System.Windows.Forms.NumericUpDown();
@@ -266,7 +266,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			this.spinWriteBoundaryNull = new System.Windows.Forms.NumericUpDown();
 			this.tbFunCode = new System.Windows.Forms.TextBox();
 			this.panel_StartAddr = new System.Windows.Forms.Panel();
-			((System.ComponentModel.ISupportInitialize)(this.spingRange)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.spinRange)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinReadBoundary)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinWriteBoundary)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinWriteBoundaryNull)).BeginInit();
@@ -474,40 +474,40 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			this.textAddress.Visible = ((bool)(resources.GetObject("textAddress.Visible")));
 			this.textAddress.WordWrap = ((bool)(resources.GetObject("textAddress.WordWrap")));
 			// 
-			// spingRange
+			// spinRange
 			// 
-			this.spingRange.AccessibleDescription = ((string)(resources.GetObject("spingRange.AccessibleDescription")));
-			this.spingRange.AccessibleName = ((string)(resources.GetObject("spingRange.AccessibleName")));
-			this.spingRange.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("spingRange.Anchor")));
-			this.spingRange.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("spingRange.Dock")));
-			this.spingRange.Enabled = ((bool)(resources.GetObject("spingRange.Enabled")));
-			this.spingRange.Font = ((System.Drawing.Font)(resources.GetObject("spingRange.Font")));
-			this.spingRange.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("spingRange.ImeMode")));
-			this.spingRange.Location = ((System.Drawing.Point)(resources.GetObject("spingRange.Location")));
-			this.spingRange.Maximum = new decimal(new int[] {
+			this.spinRange.AccessibleDescription = ((string)(resources.GetObject("spinRange.AccessibleDescription")));
+			this.spinRange.AccessibleName = ((string)(resources.GetObject("spinRange.AccessibleName")));
+			this.spinRange.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("spinRange.Anchor")));
+			this.spinRange.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("spinRange.Dock")));
+			this.spinRange.Enabled = ((bool)(resources.GetObject("spinRange.Enabled")));
+			this.spinRange.Font = ((System.Drawing.Font)(resources.GetObject("spinRange.Font")));
+			this.spinRange.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("spinRange.ImeMode")));
+			this.spinRange.Location = ((System.Drawing.Point)(resources.GetObject("spinRange.Location")));
+			this.spinRange.Maximum = new decimal(new int[] {
 																65536,
 																0,
 																0,
 																0});
-			this.spingRange.Minimum = new decimal(new int[] {
+			this.spinRange.Minimum = new decimal(new int[] {
 																1,
 																0,
 																0,
 																0});
-			this.spingRange.Name = "spingRange";
-			this.spingRange.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("spingRange.RightToLeft")));
-			this.spingRange.Size = ((System.Drawing.Size)(resources.GetObject("spingRange.Size")));
-			this.spingRange.TabIndex = ((int)(resources.GetObject("spingRange.TabIndex")));
-			this.spingRange.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("spingRange.TextAlign")));
-			this.spingRange.ThousandsSeparator = ((bool)(resources.GetObject("spingRange.ThousandsSeparator")));
-			this.spingRange.UpDownAlign = ((System.Windows.Forms.LeftRightAlignment)(resources.GetObject("spingRange.UpDownAlign")));
-			this.spingRange.Value = new decimal(new int[] {
+			this.spinRange.Name = "spinRange";
+			this.spinRange.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("spinRange.RightToLeft")));
+			this.spinRange.Size = ((System.Drawing.Size)(resources.GetObject("spinRange.Size")));
+			this.spinRange.TabIndex = ((int)(resources.GetObject("spinRange.TabIndex")));
+			this.spinRange.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("spinRange.TextAlign")));
+			this.spinRange.ThousandsSeparator = ((bool)(resources.GetObject("spinRange.ThousandsSeparator")));
+			this.spinRange.UpDownAlign = ((System.Windows.Forms.LeftRightAlignment)(resources.GetObject("spinRange.UpDownAlign")));
+			this.spinRange.Value = new decimal(new int[] {
 															  65536,
 															  0,
 															  0,
 															  0});
-			this.spingRange.Visible = ((bool)(resources.GetObject("spingRange.Visible")));
-			this.spingRange.Leave += new System.EventHandler(this.spingRange_Leave);
+			this.spinRange.Visible = ((bool)(resources.GetObject("spinRange.Visible")));
+			this.spinRange.Leave += new System.EventHandler(this.spinRange_Leave);
 			// 
 			// cmbReadFunc
 			// 
@@ -813,7 +813,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			this.Controls.Add(this.spinReadBoundary);
 			this.Controls.Add(this.cmbWriteFunc);
 			this.Controls.Add(this.cmbReadFunc);
-			this.Controls.Add(this.spingRange);
+			this.Controls.Add(this.spinRange);
 			this.Controls.Add(this.lbWriteBoundary);
 			this.Controls.Add(this.lbWriteFunc);
 			this.Controls.Add(this.lbWrite);
@@ -838,7 +838,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
 			this.TopMost = true;
-			((System.ComponentModel.ISupportInitialize)(this.spingRange)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.spinRange)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinReadBoundary)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinWriteBoundary)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.spinWriteBoundaryNull)).EndInit();
@@ -852,7 +852,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		{
 			// Every Leave handler is run here because focus may never have left a field. Each one
 			// sets its own check flag.
-			spingRange_Leave (sender, e);
+			spinRange_Leave (sender, e);
 			spinReadBoundary_Leave (sender, e);
 			spinWriteBoundary_Leave (sender, e);
 			textAddress_Leave (sender, e);
@@ -1017,16 +1017,16 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 					// Start plus count must stay within 65536 points, e.g. start 100 allows at
 					// most 65436.
-					spingRange.Maximum = 65536 - m_stItem.uiAddress;
-					uint tmp = uint.Parse (spingRange.Text);
+					spinRange.Maximum = 65536 - m_stItem.uiAddress;
+					uint tmp = uint.Parse (spinRange.Text);
 					// If the new limit is below the current count, the count is pulled down to the
 					// limit rather than rejected.
-					if (spingRange.Maximum < tmp)
+					if (spinRange.Maximum < tmp)
 					{
-						spingRange.Text = spingRange.Maximum.ToString();
-						spingRange.Value = spingRange.Maximum;
+						spinRange.Text = spinRange.Maximum.ToString();
+						spinRange.Value = spinRange.Maximum;
 					}
-					decOldRange = spingRange.Value;
+					decOldRange = spinRange.Value;
 					bAddressCheck = true;
 				}
 				else
@@ -1290,40 +1290,40 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			return tmpAddress;
 		}//DeviceItemtoString
 
-		private void spingRange_Leave(object sender, System.EventArgs e)
+		private void spinRange_Leave(object sender, System.EventArgs e)
 		{
 			try
 			{
 				// Same rule as the read boundary: parse the text, and on failure restore the last
 				// accepted value.
-				uint uiValue = uint.Parse (spingRange.Text);
-				if ((uiValue < spingRange.Minimum) || (spingRange.Maximum < uiValue )) 
+				uint uiValue = uint.Parse (spinRange.Text);
+				if ((uiValue < spinRange.Minimum) || (spinRange.Maximum < uiValue )) 
 				{
-					ShowRangeError(spingRange.Minimum.ToString(), spingRange.Maximum.ToString());
+					ShowRangeError(spinRange.Minimum.ToString(), spinRange.Maximum.ToString());
 					bRangeCheck = false;
-					spingRange.Text = decOldRange.ToString();
-					spingRange.Value = decOldRange;
+					spinRange.Text = decOldRange.ToString();
+					spinRange.Value = decOldRange;
 				}
 				else 
 				{
-					decOldRange = spingRange.Value;
+					decOldRange = spinRange.Value;
 					bRangeCheck = true;
 				}
-				m_stItem.uiRange = (uint) spingRange.Value;
+				m_stItem.uiRange = (uint) spinRange.Value;
 			}
 			catch ( Exception /*ee*/ )
 			{
 				bRangeCheck = false;
-				if (spingRange.Text.Length == 0 || (spingRange.Text.IndexOf('.') != -1)) 
+				if (spinRange.Text.Length == 0 || (spinRange.Text.IndexOf('.') != -1)) 
 				{
 					ShowInputError ();
 				}
 				else 
 				{
-					ShowRangeError(spingRange.Minimum.ToString(), spingRange.Maximum.ToString());
+					ShowRangeError(spinRange.Minimum.ToString(), spinRange.Maximum.ToString());
 				}
-				spingRange.Text = decOldRange.ToString();
-				spingRange.Value = decOldRange;
+				spinRange.Text = decOldRange.ToString();
+				spinRange.Value = decOldRange;
 			}
 		}
 

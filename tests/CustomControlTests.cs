@@ -13,7 +13,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             return delegate(Form form)
             {
                 Editor.Get<TextBox>(form, "textAddress").Text = address;
-                Editor.Type(Editor.Get<NumericUpDown>(form, "spingRange"), range);
+                Editor.Type(Editor.Get<NumericUpDown>(form, "spinRange"), range);
                 Editor.Get<Button>(form, "btnOK").PerformClick();
             };
         }
@@ -66,11 +66,11 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             {
                 Editor.Get<TextBox>(form, "textAddress").Text = "999999";
                 Editor.Type(Editor.Get<NumericUpDown>(form, "spinReadBoundary"), "3000");
-                Editor.Type(Editor.Get<NumericUpDown>(form, "spingRange"), "");
+                Editor.Type(Editor.Get<NumericUpDown>(form, "spinRange"), "");
                 Editor.Get<Button>(form, "btnOK").PerformClick();
                 address = Editor.Get<TextBox>(form, "textAddress").Text;
                 boundary = Editor.Get<NumericUpDown>(form, "spinReadBoundary").Value;
-                range = Editor.Get<NumericUpDown>(form, "spingRange").Value;
+                range = Editor.Get<NumericUpDown>(form, "spinRange").Value;
                 Editor.Get<ComboBox>(form, "cmbWriteFunc").SelectedIndex = 0;
                 write = Editor.Get<NumericUpDown>(form, "spinWriteBoundary").Value;
                 Editor.Get<NumericUpDown>(form, "spinReadBoundary").Value = 50;
@@ -106,7 +106,7 @@ namespace BradeVel.Drivers.MOD_IXVARO.Tests
             custom.listFunCode.listView.Items[1].Selected = true;
             Editor.Modal(() => Editor.Raise(custom, "linkConfig_LinkClicked"), delegate(Form form)
             {
-                Editor.Get<NumericUpDown>(form, "spingRange").Value = 10;
+                Editor.Get<NumericUpDown>(form, "spinRange").Value = 10;
                 Editor.Get<Button>(form, "btnOK").PerformClick();
             });
             Assert.Equal(new[] { "%M00000 65536 01/2000 0F/800", "%MW00000 10 03/125 10/100" }, Editor.Rows(custom.listFunCode.listView));
