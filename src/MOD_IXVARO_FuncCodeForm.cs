@@ -65,11 +65,6 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			//
 			InitializeComponent();
 
-			//resource
-			string resourceName = string.Format(@"{0}.MOD_IXVARO_String",
-				this.GetType().Namespace);
-			ResourceManager rm = new ResourceManager(resourceName, System.Reflection.Assembly.GetExecutingAssembly());
-
 			// The item is created here so the chained constructor and SetFuncItem can fill it.
 			m_stItem = new MOD_IXVARO_FuncItem();
 			// The read list order 01..04 is relied on by index in DialogDynamicChange and in the
@@ -876,30 +871,30 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 		private void btnAddress_Click(object sender, System.EventArgs e)
 		{
-			string tmp = this.textAddress.Text;
+			string strDevString = this.textAddress.Text;
 
 			// An empty box opens the picker with a starting address that depends on model bits 0x2
 			// and 0x10.
-			if (tmp.Length == 0)
+			if (strDevString.Length == 0)
 			{
 				if ((uimodel & 0x00000002) != 0)
 				{
 					if ((uimodel & 0x00000010) == 0)	// 16-bit I/O
 					{
-						tmp = "%MW00000";
+						strDevString = "%MW00000";
 					}
 					else								// 32-bit I/O
 					{
-						tmp = "%MW00001";
+						strDevString = "%MW00001";
 					}
 				}
 				else
 				{
-					tmp = "400001";
+					strDevString = "400001";
 				}
 			}
 
-			MOD_IXVARO_DeviceInput dlInput = new MOD_IXVARO_DeviceInput(this,uimodel,tmp);
+			MOD_IXVARO_DeviceInput dlInput = new MOD_IXVARO_DeviceInput(this,uimodel,strDevString);
 			if (dlInput.ShowDialog() == DialogResult.OK)
 			{
 				// The address box is validated again once the picker returns OK.
@@ -1018,10 +1013,10 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					// Start plus count must stay within 65536 points, e.g. start 100 allows at
 					// most 65436.
 					spinRange.Maximum = 65536 - m_stItem.uiAddress;
-					uint tmp = uint.Parse (spinRange.Text);
+					uint uiRange = uint.Parse (spinRange.Text);
 					// If the new limit is below the current count, the count is pulled down to the
 					// limit rather than rejected.
-					if (spinRange.Maximum < tmp)
+					if (spinRange.Maximum < uiRange)
 					{
 						spinRange.Text = spinRange.Maximum.ToString();
 						spinRange.Value = spinRange.Maximum;
@@ -1329,13 +1324,11 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 		private void ShowRangeError(string strMin, string strMax)
 		{
-			ResourceManager rmFormat = new ResourceManager(string.Format(@"{0}.MOD_IXVARO_String",
-				this.GetType().Namespace), System.Reflection.Assembly.GetExecutingAssembly());
-			string msgFormat = rmFormat.GetString("RangeFormat");
-			string msgMinMax = string.Format(msgFormat, strMin, strMax);
-
 			ResourceManager rm = new ResourceManager(string.Format(@"{0}.MOD_IXVARO_String",
 				this.GetType().Namespace), System.Reflection.Assembly.GetExecutingAssembly());
+			string msgFormat = rm.GetString("RangeFormat");
+			string msgMinMax = string.Format(msgFormat, strMin, strMax);
+
 			MessageBox.Show(this, rm.GetString("MsgRange1") + "\n" + 
 				string.Format(rm.GetString("MsgRange2"), msgMinMax), 
 				rm.GetString("TitleRange"),
