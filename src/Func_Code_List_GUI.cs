@@ -29,7 +29,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		/// 設計工具所需的變數。
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-		private myCompare StartAddressCompare = new myCompare();
+		private MOD_IXVARO_FuncItemCompare StartAddressCompare = new MOD_IXVARO_FuncItemCompare();
 
 		public MOD_IXVARO_FuncCodeControl()
 		{

@@ -19,7 +19,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 		private System.ComponentModel.Container components = null;
 
-		private myCompare StartAddressCompare = new myCompare();
+		private MOD_IXVARO_FuncItemCompare StartAddressCompare = new MOD_IXVARO_FuncItemCompare();
 
 		// 変更前の電文長
 		private decimal decFrameLenOldVal = 254;
@@ -321,7 +321,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		}
 	}
 
-	public class myCompare : IComparer
+	public class MOD_IXVARO_FuncItemCompare : IComparer
 	{
 		public int Compare(Object x, Object y)
 		{

@@ -70,7 +70,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 		}
 
-		myCompare StartAddressCompare = new myCompare();
+		MOD_IXVARO_FuncItemCompare StartAddressCompare = new MOD_IXVARO_FuncItemCompare();
 
 		public MOD_IXVARO_MachineControl()
 		{
