@@ -296,8 +296,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			}
 			
 			listFunCode.m_ListView.Sort( StartAddressCompare);
-			MOD_IXVARO_FuncCodeForm	fom = new MOD_IXVARO_FuncCodeForm(this.uimodel, false, null);
-			listFunCode.UpdateListView(fom);
+			MOD_IXVARO_FuncCodeForm	frm = new MOD_IXVARO_FuncCodeForm(this.uimodel, false, null);
+			listFunCode.UpdateListView(frm);
 		}
 
 		private void MOD_IXVARO_FrameControl_Load(object sender, System.EventArgs e)
