@@ -229,9 +229,9 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				for(int i=0; i<listView.Items.Count;i++)
 				{
 					ListViewItem Item = listView.Items[i];
-					MOD_IXVARO_FuncCodeForm evnt = new MOD_IXVARO_FuncCodeForm(8, true, Item);
-					evnt.SetFuncItem(Item);
-					this.m_ListView.Add(evnt.m_stItem);
+					MOD_IXVARO_FuncCodeForm frm = new MOD_IXVARO_FuncCodeForm(8, true, Item);
+					frm.SetFuncItem(Item);
+					this.m_ListView.Add(frm.m_stItem);
 				}
 				// The list is sorted after it is built, so it starts in the same order that
 				// AddList and DeleteList keep.
@@ -303,24 +303,23 @@ namespace BradeVel.Drivers.MOD_IXVARO
 /**************************************************************************/
 		public int AddList(MOD_IXVARO_FuncItem AddListItem)
 		{
-			ResourceManager rm = new ResourceManager(""+this.GetType().Namespace+".MOD_IXVARO_String",System.Reflection.Assembly.GetExecutingAssembly()); 
 			ArrayList DelList = new ArrayList();
 			ArrayList NewList = new ArrayList();
 
 			//Sort out same device codes only.
 			int startSearchIndex = 0;
 			int cntDevice = 0;
-			int Selectedindex;
+			int listIndex;
 			// Gather every area with the same device code. Only these can be split or merged
 			// against the new one.
-			for(Selectedindex=0;Selectedindex<m_ListView.Count;Selectedindex++)
+			for(listIndex=0;listIndex<m_ListView.Count;listIndex++)
 			{
-				if(AddListItem.uiDevCode == ((MOD_IXVARO_FuncItem)m_ListView[Selectedindex]).uiDevCode)
+				if(AddListItem.uiDevCode == ((MOD_IXVARO_FuncItem)m_ListView[listIndex]).uiDevCode)
 				{
-					DelList.Add(m_ListView[Selectedindex]);
+					DelList.Add(m_ListView[listIndex]);
 					if(cntDevice == 0)
 					{
-						startSearchIndex = Selectedindex;
+						startSearchIndex = listIndex;
 					}
 					cntDevice++;
 				}
@@ -337,7 +336,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			bool match = false;
 			bool endsearch = false;
 			int deleteListStartindex = 0;
-			int SelectedIndex=0;
+			int insertIndex=0;
 
 			for(int i=0; i<DelList.Count; i++)
 			{
@@ -359,7 +358,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					// position when the new area overlaps nothing.
 					if(AddListItem.uiAddress > uiStartAddress)
 					{
-						SelectedIndex = i+1;
+						insertIndex = i+1;
 					}
 				
 					//case: previous item is overwritten by the current item.
@@ -422,7 +421,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				NewList.Add(AddListItem);
 				if(deleteListStartindex == 0)
 				{
-					deleteListStartindex = SelectedIndex;
+					deleteListStartindex = insertIndex;
 				}
 			}
 
