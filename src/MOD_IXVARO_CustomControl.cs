@@ -252,16 +252,16 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				int nSelItemID;
 
 				nSelItemID = listFunCode.listView.SelectedIndices[0];
-				MOD_IXVARO_FuncCodeForm addListForm = new MOD_IXVARO_FuncCodeForm(uimodel, false, stSelItem );
+				MOD_IXVARO_FuncCodeForm configListForm = new MOD_IXVARO_FuncCodeForm(uimodel, false, stSelItem );
 				if( ( this.uimodel & 2u ) != 0 )
 				{
-					nSelItemID = listFunCode.GetID_ListView( addListForm.m_stItem );
+					nSelItemID = listFunCode.GetID_ListView( configListForm.m_stItem );
 				}
 				int nAppendIndex = 0;
-				if( addListForm.ShowDialog() == System.Windows.Forms.DialogResult.OK ){
-					nAppendIndex = listFunCode.ConfigList( addListForm.m_stItem, nSelItemID );
+				if( configListForm.ShowDialog() == System.Windows.Forms.DialogResult.OK ){
+					nAppendIndex = listFunCode.ConfigList( configListForm.m_stItem, nSelItemID );
 	
-					listFunCode.UpdateListView( addListForm );
+					listFunCode.UpdateListView( configListForm );
 
 					if( ( this.uimodel & 2u ) != 0 )
 					{
@@ -273,7 +273,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					listFunCode.listView.Items[nAppendIndex].EnsureVisible();
 					listFunCode.listView.Select();		
 				}
-				addListForm.Dispose();
+				configListForm.Dispose();
 			}
 			else{
               	System.Resources.ResourceManager rm = new System.Resources.ResourceManager(this.GetType().Namespace
@@ -285,12 +285,12 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 		private void linkDelete_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			System.Windows.Forms.ListView.SelectedIndexCollection SeletedindexCol = listFunCode.listView.SelectedIndices; 
+			System.Windows.Forms.ListView.SelectedIndexCollection SelectedIndexCol = listFunCode.listView.SelectedIndices; 
 
-			if( SeletedindexCol.Count != 0 ){
+			if( SelectedIndexCol.Count != 0 ){
 				System.Windows.Forms.ListViewItem stSelItem = listFunCode.listView.SelectedItems[0];
 				// This form is not shown. It only supplies m_stItem for the id lookup below.
-				MOD_IXVARO_FuncCodeForm addListForm = new MOD_IXVARO_FuncCodeForm(uimodel, false, stSelItem );
+				MOD_IXVARO_FuncCodeForm frmFuncCodeForm = new MOD_IXVARO_FuncCodeForm(uimodel, false, stSelItem );
 				int nSelItemID = listFunCode.listView.SelectedIndices[0];	
 				int nItemID = nSelItemID;
 
@@ -298,11 +298,11 @@ namespace BradeVel.Drivers.MOD_IXVARO
 				// from the item.
 				if( ( this.uimodel & 2u ) != 0 )
 				{
-					nItemID = listFunCode.GetID_ListView( addListForm.m_stItem );
+					nItemID = listFunCode.GetID_ListView( frmFuncCodeForm.m_stItem );
 				}
 				listFunCode.DeleteList( nItemID );
 
-				listFunCode.UpdateListView( addListForm );
+				listFunCode.UpdateListView( frmFuncCodeForm );
 				// After deleting the only row there is nothing to select.
 				if( listFunCode.listView.Items.Count == 0 )
 					return;
