@@ -51,21 +51,21 @@ namespace BradeVel.Drivers.MOD_IXVARO
 		public override void ControlInitialize(string strGroup, ushort usModel, string strAddress)
 		{
 			System.Windows.Forms.ComboBox comboBox = (System.Windows.Forms.ComboBox)ControlGet("ComboDeviceType");
-			bool bModel;
+			bool bIecSyntax;
 			// Model bit 2 picks the prefix style: set gives "%M"/"%MW"/"%MD", clear gives the
 			// numeric "0"/"1"/"3"/"4"/"D3"/"D4".
 			if( ((usModel & 2) == 0 )){
-				bModel = false;
+				bIecSyntax = false;
 			}
 			else{
-				bModel = true;
+				bIecSyntax = true;
 			}
 			bDeviceInput = false;
 
 			switch (strGroup)
 			{
 				case "guidsystemdevice":
-					if (bModel)
+					if (bIecSyntax)
 					{
 						comboBox.Items.Add("%MW");
 						m_Tbl[0] = "%MW";
@@ -78,7 +78,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					break;
 
 				case "guibitdevice":
-					if (bModel)
+					if (bIecSyntax)
 					{
 						SetSeparator(":X");
 						// 접점,코일
@@ -119,7 +119,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 					break;
 
 				case "guiworddevice":
-					if (bModel)
+					if (bIecSyntax)
 					{
 						// 접점,코일
 						comboBox.Items.Add("%M");
@@ -170,16 +170,16 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			ControlShow("BtnF", false);
 
 			System.Windows.Forms.ComboBox comboBox = (System.Windows.Forms.ComboBox)ControlGet("ComboDeviceType");
-			bool bModel;
+			bool bIecSyntax;
 			if( ((usModel & 2) == 0 )){
-				bModel = false;
+				bIecSyntax = false;
 			}
 			else{
-				bModel = true;
+				bIecSyntax = true;
 			}
 			bDeviceInput = true;
             
-			if (bModel)
+			if (bIecSyntax)
 			{
 				// 비트
 				comboBox.Items.Add("%M");
@@ -239,11 +239,11 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						// "%MW100".
 						strAddress = comboBox.Text + textBox.Text;
 
-						bool bAdd = false;
+						bool bBit = false;
 						// 비트
 						if( ( comboBox.Text == "0" ) || ( comboBox.Text == "1" ) || ( comboBox.Text == "%M" ) )
 						{
-							bAdd = true;
+							bBit = true;
 						}
 
 						byte[] arrBytes = null;
@@ -251,8 +251,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						{
 							// Parse then format again, so the saved address is in the API's
 							// canonical form rather than as typed.
-							if( ( m_api.StringToDeviceItem( usModel, strAddress, ref arrBytes, bAdd)== 0 ) &&
-								( m_api.DeviceItemToString( usModel, arrBytes, ref strAddress, bAdd) == 0 ) )
+							if( ( m_api.StringToDeviceItem( usModel, strAddress, ref arrBytes, bBit)== 0 ) &&
+								( m_api.DeviceItemToString( usModel, arrBytes, ref strAddress, bBit) == 0 ) )
 							{
 								 // The system-device group only accepts items that
 								 // IsSystemDeviceItem reports.
@@ -273,32 +273,32 @@ namespace BradeVel.Drivers.MOD_IXVARO
 						strAddress = (string)m_api["dev,address"];
 
 						// 비트일때 True
-						bool bAdd = false;
-						// t is the prefix length tested for bit addresses: 1 for numeric models, 2
-						// for "%M" models.
-						int t = 1;
+						bool bBit = false;
+						// The prefix length tested for bit addresses: 1 for numeric models, 2 for
+						// "%M" models.
+						int nPrefixLength = 1;
 						if( ( usModel & 2 ) != 0 )
 						{
-							t = 2;
+							nPrefixLength = 2;
 						}
-						string strTemp = ( ( strAddress != null ) && ( strAddress.Length >= t ) ) ? strAddress.Substring(0, t ) : "";
-						if( t == 1 && ( strTemp == "0" || strTemp == "1" ))
+						string strPrefix = ( ( strAddress != null ) && ( strAddress.Length >= nPrefixLength ) ) ? strAddress.Substring(0, nPrefixLength ) : "";
+						if( nPrefixLength == 1 && ( strPrefix == "0" || strPrefix == "1" ))
 						{
-							bAdd = true;
+							bBit = true;
 						}
 						// "%MW" also starts with "%M", so it is excluded to keep word addresses
 						// from being read as bits.
-						if( t == 2 && ( strTemp == "%M" && !strAddress.StartsWith("%MW") ) )
+						if( nPrefixLength == 2 && ( strPrefix == "%M" && !strAddress.StartsWith("%MW") ) )
 						{
-							bAdd = true;
+							bBit = true;
 						}
 						byte[] arrBytes = null;
 						if (((strAddress != null) && (strAddress != ""))
-							&& (m_api.StringToDeviceItem(usModel, strAddress, ref arrBytes, bAdd) == 0))
+							&& (m_api.StringToDeviceItem(usModel, strAddress, ref arrBytes, bBit) == 0))
 						{
 							if ((this.Group != "guidsystemdevice") || m_api.IsSystemDeviceItem(arrBytes) )
 							{
-								m_api.DeviceItemToString(usModel, arrBytes, ref strAddress, bAdd);
+								m_api.DeviceItemToString(usModel, arrBytes, ref strAddress, bBit);
 								// Bytes 2 and 3 hold the data type, low byte first. For example
 								// 0x80, 0x00 gives 128, which maps to the bit prefix.
 								ushort usDataType = arrBytes[2];
@@ -331,7 +331,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 							bIndex = 2;
 						}
 						if ((m_api.GetDefaultAddress(usModel, bIndex, ref arrBytes) == 0)
-							&& (m_api.DeviceItemToString(usModel, arrBytes, ref strAddress, bAdd ) == 0))
+							&& (m_api.DeviceItemToString(usModel, arrBytes, ref strAddress, bBit ) == 0))
 						{
 							m_api["dev,address"] = strAddress;
 							return base.DoDataExchange(bSave);
