@@ -234,8 +234,8 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			MOD_IXVARO_FuncItem	FuncItem;
 			
 			int	iLenCnt = listFunCode.m_ListView.Count;
-			bool bFlag;
-			bFlag = true;
+			bool bAddInputItems;
+			bAddInputItems = true;
 			int	iLoop;
 			for(iLoop = 0; iLoop < iLenCnt; iLoop++ )
 			{
@@ -253,7 +253,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 					case 0x81:
 						FuncItem.uiReadBoundary = (uint)((spinFrame.Value - 4m)/2m)*16;
-						bFlag = false;
+						bAddInputItems = false;
 						break;
 
 					case 0x00:
@@ -265,7 +265,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 
 					case 0x01:
 						FuncItem.uiReadBoundary = (uint)(spinFrame.Value - 4m)/2;
-						bFlag = false;
+						bAddInputItems = false;
 						break;
 				}
 				listFunCode.m_ListView.Add( FuncItem);
@@ -273,7 +273,7 @@ namespace BradeVel.Drivers.MOD_IXVARO
 			// R / Wの文言を追加する
 			if( (this.uimodel &0x00000002) == 0)
 			{
-				if( bFlag == true )
+				if( bAddInputItems == true )
 				{
 					FuncItem.uiDevCode	 = 0x81;
 					FuncItem.uiAddress	 = 0x0000;
